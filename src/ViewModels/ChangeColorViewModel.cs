@@ -1,8 +1,6 @@
 using System.Collections.ObjectModel;
-using InstaTemplate.Helper;
 using InstaTemplate.Helpers;
 using InstaTemplate.Models;
-using InstaTemplate.Services;
 using Xamarin.Forms;
 namespace InstaTemplate.ViewModels
 {

@@ -1,13 +1,15 @@
+using System.Collections.Generic;
+using InstaTemplate.DependencyService;
 using InstaTemplate.Models;
 using InstaTemplate.Views;
 using Xamarin.Essentials;
 using Xamarin.Forms;
-using InstaTemplate.Services;
 using Plugin.InAppBilling;
 using Acr.UserDialogs;
 using FFImageLoading.Forms;
 using System.Collections.ObjectModel;
 using InstaTemplate.Helpers;
+using SkiaSharp.Views.Forms;
 namespace InstaTemplate.ViewModels
 {
     public class EditThemeViewModel : BaseViewModel
@@ -31,6 +33,37 @@ namespace InstaTemplate.ViewModels
         public EditThemeViewModel()
         {
             Title = "Browse";
+        }
+
+        /// <summary>
+        /// Fills MediaAssets from the phone's gallery.
+        /// </summary>
+        public EditThemeViewModel(IMediaService mediaService) : this()
+        {
+            LoadMediaAssets(mediaService);
+        }
+
+        private double editTemplateScale;
+        public double EditTemplateScale
+        {
+            get => editTemplateScale;
+            set => SetProperty(ref editTemplateScale, value);
+        }
+
+        /// <summary>
+        /// Each template element with the canvas that draws it, in drawing order.
+        /// </summary>
+        public Dictionary<TouchManipulationBitmap, SKCanvasView> CanvasList { get; set; }
+
+        /// <summary>
+        /// The gallery pictures shown in the editor's media strip.
+        /// </summary>
+        public ObservableCollection<MediaAsset> MediaAssets { get; } = new ObservableCollection<MediaAsset>();
+
+        async void LoadMediaAssets(IMediaService mediaService)
+        {
+            foreach (var asset in await mediaService.RetrieveMediaAssetsAsync())
+                MediaAssets.Add(asset);
         }
     }
 }

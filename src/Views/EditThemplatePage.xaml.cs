@@ -26,7 +26,7 @@ namespace InstaTemplate.Views
     public partial class EditThemplatePage : ContentPage
     {
         Template template;
-		EditThemplateViewModel editThemplateViewModel;
+		EditThemeViewModel editThemplateViewModel;
 		Frame currentSelectedFrame;
 		List<TouchManipulationBitmap> bitmapCollection = new List<TouchManipulationBitmap>();
 		Dictionary<long, TouchManipulationBitmap> bitmapDictionary = new Dictionary<long, TouchManipulationBitmap>();
@@ -39,7 +39,7 @@ namespace InstaTemplate.Views
         public EditThemplatePage(Template selectedTemplate)
         {
             mediaService = Xamarin.Forms.DependencyService.Get<IMediaService>();
-            editThemplateViewModel = new EditThemplateViewModel(mediaService)
+            editThemplateViewModel = new EditThemeViewModel(mediaService)
             {
                 EditTemplateScale = 0.9
             };

@@ -6,7 +6,6 @@ using Xamarin.Forms;
 namespace InstaTemplate.Views
 {
 
-    [DesignTimeVisible(false)]
     public partial class TemplatePage : ContentPage
     {
         private DataTemplate CreateTemplateItemTemplate()

@@ -3,32 +3,27 @@ using System.ComponentModel;
 using InstaTemplate.ViewModels;
 using Xamarin.Forms;
 using Xamarin.Forms.Internals;
+using Xamarin.Forms.Xaml;
 using Color = Xamarin.Forms.Color;
 using Image = FFImageLoading.Forms.CachedImage;
 
 namespace InstaTemplate.Views
 {
-    [DesignTimeVisible(false)]
     [XamlCompilation(XamlCompilationOptions.Compile)]
     public partial class TemplatePage : ContentPage
     {
-        public TemplatePage()
-        {
-            InitializeComponent();
-        }
-
         protected override void OnAppearing()
         {
             base.OnAppearing();
-            // BindingContext must already be a templateCollectionViewModel when the page appears.
+            // BindingContext must already be a TemplateKitsViewModel when the page appears.
             // A different type makes the cast throw, and a null context makes the Templates access
             // throw.
-            if (((templateCollectionViewModel)BindingContext).Templates.Count > 0)
+            if (((TemplateKitsViewModel)BindingContext).Templates.Count > 0)
             {
                 // The list gets the page's context so that its item bindings resolve against the
                 // same view model whose Templates feed it.
                 templatesList.BindingContext = BindingContext;
-                templatesList.ItemsSource = ((templateCollectionViewModel)BindingContext).Templates;
+                templatesList.ItemsSource = ((TemplateKitsViewModel)BindingContext).Templates;
             }
             else
                 templatesList.ItemTemplate = new DataTemplate(() =>
@@ -131,7 +126,7 @@ namespace InstaTemplate.Views
                 HorizontalScrollBarVisibility = ScrollBarVisibility.Never,
                 BackgroundColor = Color.Default,
                 HorizontalOptions = LayoutOptions.Center,
-                ItemTemplate = new DataTemplate(LoadTemplateItem)
+                ItemTemplate = CreateTemplateItemTemplate()
             };
             Grid.SetRow(templateList, 1);
             // "Templates" resolves against the category's binding context, not the page's.

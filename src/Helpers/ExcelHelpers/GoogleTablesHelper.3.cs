@@ -11,7 +11,6 @@ using Newtonsoft.Json;
 using SkiaSharp;
 using Topten.RichTextKit;
 using Xamarin.Forms;
-using Color = Topten.RichTextKit.Color;
 using PermissionStatus = Xamarin.Essentials.PermissionStatus;
 
 namespace InstaTemplate.Helpers.ExcelHelpers

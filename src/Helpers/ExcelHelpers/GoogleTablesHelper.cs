@@ -4,7 +4,7 @@ using InstaTemplate.Models;
 
 namespace InstaTemplate.Helpers.ExcelHelpers
 {
-    public class GoogleTablesHelper
+    public partial class GoogleTablesHelper
     {
         public List<ImageData> ReadTemplateImageData(string sheetId, string sheetName)
         {
