@@ -52,7 +52,7 @@ namespace InstaTemplate.Tests
             phone.TapKit(kit);
             var list = phone.Home().TemplatesList();
             phone.Tap(phone.Realize(list, list.IndexOf(x => ((Template)x).Name == template)));
-            await Until(() => phone.Navigation().CurrentPage is EditThemplatePage);
+            await Until(() => phone.Navigation().CurrentPage is EditThemplatePage editor && editor.Model().CanvasList.Values.All(x => x.LastFrame != null));
             return (EditThemplatePage)phone.Navigation().CurrentPage;
         }
 
