@@ -158,30 +158,21 @@ namespace InstaTemplate.Tests
         [Fact]
         public async Task DownloadWritesTheCroppedPictureAndSharesIt()
         {
-            var home = Environment.GetEnvironmentVariable("HOME");
-            Environment.SetEnvironmentVariable("HOME", Support.Folder("home"));
-            try
-            {
-                var (phone, editor, slot) = await OpenClassic2(SKColors.Red);
-                phone.Press(editor, 1, Center(slot));
-                ChooseSwatch(phone, editor, new SKPoint(540, 200));
+            var (phone, editor, slot) = await OpenClassic2(SKColors.Red);
+            phone.Press(editor, 1, Center(slot));
+            ChooseSwatch(phone, editor, new SKPoint(540, 200));
 
-                ((IMenuItemController)editor.ToolbarItems.Single()).Activate();
+            ((IMenuItemController)editor.ToolbarItems.Single()).Activate();
 
-                await Support.Until(() => Share.Requests.Count == 1);
-                var file = Share.Requests[0].File.FullPath;
-                Assert.Equal(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments), "ALSATEC"), Path.GetDirectoryName(file));
-                Assert.EndsWith(".jpeg", file);
-                using (var picture = SKBitmap.Decode(file))
-                {
-                    Assert.Equal(1080, picture.Width);
-                    Assert.True(Support.Near(SKColors.Red, picture.GetPixel((int)Center(slot).X, (int)Center(slot).Y)));
-                    Assert.True(Support.Near(Swatch, picture.GetPixel(540, 200)));
-                }
-            }
-            finally
+            await Support.Until(() => Share.Requests.Count == 1);
+            var file = Share.Requests[0].File.FullPath;
+            Assert.Equal(Path.Combine(phone.AppFolder, "Documents", "ALSATEC"), Path.GetDirectoryName(file));
+            Assert.EndsWith(".jpeg", file);
+            using (var picture = SKBitmap.Decode(file))
             {
-                Environment.SetEnvironmentVariable("HOME", home);
+                Assert.Equal(1080, picture.Width);
+                Assert.True(Support.Near(SKColors.Red, picture.GetPixel((int)Center(slot).X, (int)Center(slot).Y)));
+                Assert.True(Support.Near(Swatch, picture.GetPixel(540, 200)));
             }
         }
 

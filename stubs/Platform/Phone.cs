@@ -56,6 +56,10 @@ namespace Platform
             CrossInAppBilling.Current.ForgetOwned();
             UserDialogs.Instance.HideLoading();
 
+            // The app's private folder is its home, with the Documents folder the app saves into.
+            Directory.CreateDirectory(Path.Combine(AppFolder, "Documents"));
+            Environment.SetEnvironmentVariable("HOME", AppFolder);
+
             Device.PlatformServices = this;
             Device.Info = new ScreenInfo(this);
             Essentials.DeviceDisplay.MainDisplayInfo = new Essentials.DisplayInfo(widthPixels, heightPixels, density);
@@ -76,6 +80,11 @@ namespace Platform
         public double Density { get; }
 
         public App App { get; private set; }
+
+        /// <summary>
+        /// The app's private folder on the phone.
+        /// </summary>
+        public string AppFolder { get; } = Path.Combine(Path.GetTempPath(), "instatemplate", "app");
 
         public HttpService Http { get; } = new HttpService();
 
@@ -247,7 +256,7 @@ namespace Platform
         public Task<Stream> GetStreamAsync(Uri uri, CancellationToken cancellationToken) =>
             Task.FromResult<Stream>(new MemoryStream(Http.GetByteArrayAsync(uri.ToString())));
 
-        public IIsolatedStorageFile GetUserStoreForApplication() => new AppStorage();
+        public IIsolatedStorageFile GetUserStoreForApplication() => new AppStorage(Path.Combine(AppFolder, "store"));
 
         public void OpenUriAction(Uri uri) => OpenedUris.Add(uri);
 
@@ -298,11 +307,16 @@ namespace Platform
         }
 
         /// <summary>
-        /// The app's private storage, a folder of this machine.
+        /// The app's isolated storage, a folder.
         /// </summary>
         class AppStorage : IIsolatedStorageFile
         {
-            readonly string folder = Path.Combine(Path.GetTempPath(), "instatemplate", "app");
+            readonly string folder;
+
+            public AppStorage(string folder)
+            {
+                this.folder = folder;
+            }
 
             string Full(string path) => Path.Combine(folder, path);
 
