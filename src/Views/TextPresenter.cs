@@ -44,7 +44,7 @@ namespace InstaTemplate.Views
         /// </summary>
         public TextPosition GetRealPosition(string text, int index, SKPaint paint)
         {
-            var lines = (text ?? string.Empty).Split('\n', '\u0001');
+            var lines = text.Split('\n', '\u0001');
             var rest = Math.Max(index, 0);
             var line = 0;
             while (line < lines.Length - 1 && rest > lines[line].Length)
