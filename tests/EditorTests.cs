@@ -92,7 +92,7 @@ namespace InstaTemplate.Tests
 
         static void ChooseSwatch(Phone phone, EditThemplatePage editor, SKPoint area)
         {
-            phone.Press(editor, 5, area);
+            phone.Press(editor, 0, area);
             var popup = Assert.IsType<ChangeColorPopUp>(PopupNavigation.Instance.PopupStack.Single());
             var row = (Grid)phone.Realize(popup.FindByName<FlowListView>("colorList"), 0);
             phone.Tap((View)row.Children[2]);
@@ -109,6 +109,21 @@ namespace InstaTemplate.Tests
             Assert.Equal(Swatch, background.BackgroundColor);
             using (var frame = SKBitmap.FromImage(editor.Model().CanvasList[background].LastFrame))
                 Assert.Equal(Swatch, frame.GetPixel(540, 200));
+        }
+
+        [Fact]
+        public async Task TheFirstFingerPressesAgainAfterAColourArea()
+        {
+            var phone = Support.Start();
+            phone.MediaLibrary.PickedPhoto = Support.WritePicture(Support.Folder("photos"), "picked.png", SKColors.Red);
+            var editor = await phone.OpenTemplate("Moodboard", "Moodboard 1");
+            var slot = editor.Elements().Last();
+
+            ChooseSwatch(phone, editor, new SKPoint(540, 100));
+            phone.Press(editor, 0, Center(slot));
+
+            Assert.Equal(1, phone.MediaLibrary.PickCount);
+            Assert.Equal(SKColors.Red, slot.Bitmap.CenterPixel());
         }
 
         [Fact]

@@ -197,6 +197,9 @@ namespace InstaTemplate.Views
             {
                 TouchActionsAsync(sender, args, editThemplateViewModel.CanvasList.ElementAt(i - 1).Value, editThemplateViewModel.CanvasList.ElementAt(i - 1).Key);
             }
+            // Every canvas has seen the lifted finger, so its id is free for the next press.
+            if (args.Type == TouchActionType.Released || args.Type == TouchActionType.Cancelled)
+                bitmapDictionary.Remove(args.Id);
 			bool isHighlight = editThemplateViewModel.CanvasList.Any(x => x.Key.IsHighlited == true);
 			isEditTestModeOn = false;
         }
