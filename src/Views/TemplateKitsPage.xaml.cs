@@ -48,7 +48,7 @@ namespace InstaTemplate.Views
 				StreamImageSource streamImageSource = (StreamImageSource)imageSource;
 				System.Threading.CancellationToken cancellationToken = System.Threading.CancellationToken.None;
 				Task<Stream> task = streamImageSource.Stream(cancellationToken);
-				Stream stream = task.Result;
+				Stream stream = await task;
 				using (MemoryStream ms = new MemoryStream())
 				{
 					stream.CopyTo(ms);

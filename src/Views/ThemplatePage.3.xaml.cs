@@ -50,6 +50,7 @@ namespace InstaTemplate.Views
                     CacheDuration = TimeSpan.FromDays(15),
                     Margin = new Thickness(8)
                 };
+                cachedImage.SetBinding(Image.SourceProperty, "PreviewImage.Source");
                 var stackLayout = new StackLayout();
                 stackLayout.Orientation = StackOrientation.Vertical;
                 stackLayout.Children.Add(title);

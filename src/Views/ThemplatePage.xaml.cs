@@ -113,8 +113,8 @@ namespace InstaTemplate.Views
                     }
                 }
 
-                stream.Close();
-                stream.Dispose();
+                stream?.Close();
+                stream?.Dispose();
 
                 if (templateKit.Templates != null)
                 {
@@ -144,14 +144,14 @@ namespace InstaTemplate.Views
             {
                 StreamImageSource streamImageSource = (StreamImageSource)imageSource;
                 var cancellationToken = new System.Threading.CancellationToken();
-                // Result blocks the caller until the stream is available, even though the method
-                // is async.
-                var stream = streamImageSource.Stream(cancellationToken).Result;
+                // The stream is awaited, so the caller is not blocked while it is opened.
+                var stream = await streamImageSource.Stream(cancellationToken);
                 using (var memoryStream = new MemoryStream())
                 {
                     stream.CopyTo(memoryStream);
                     bytes = memoryStream.ToArray();
                 }
+                stream.Dispose();
             }
             else
             {
