@@ -4,6 +4,7 @@ using System.Linq;
 using System.Threading.Tasks;
 using DLToolkit.Forms.Controls;
 using InstaTemplate.Controls;
+using InstaTemplate.Models;
 using InstaTemplate.Views;
 using Platform;
 using Rg.Plugins.Popup.Services;
@@ -75,6 +76,11 @@ namespace InstaTemplate.Tests
             phone.Touch(editor, 4, TouchActionType.Moved, center + new SKPoint(120, 0));
             Assert.Equal(1.5, slot.Matrix.ScaleX, 3);
             Assert.Equal(1.5, slot.Matrix.ScaleY, 3);
+            // The pinch scales about the slot's centre, so what the drag brought there stays.
+            var size = editor.Model().CanvasList[slot].CanvasSize;
+            var kept = slot.Matrix.MapPoint(size.Width / 2 - 30, size.Height / 2 - 15);
+            Assert.Equal(size.Width / 2, kept.X, 2);
+            Assert.Equal(size.Height / 2, kept.Y, 2);
         }
 
         [Fact]
@@ -130,6 +136,9 @@ namespace InstaTemplate.Tests
         public async Task TextIsEditedTypedAndRemoved()
         {
             var phone = Support.Start();
+            // The photo slot before the text leaves its colours and text empty (null).
+            var slot = phone.Home().KitStrip().ItemsSource.Cast<TemplateKit>().Single(x => x.Name == "Journal").Templates[0].TemplateElements[1];
+            slot.BackgroundColour = slot.TextColour = slot.Text = null;
             var editor = await phone.OpenTemplate("Journal", "Journal 1");
             var text = editor.Elements().Single(x => x.Text == "Your story");
             var entry = editor.FindByName<ExtendedEditor>("entry");
@@ -141,6 +150,11 @@ namespace InstaTemplate.Tests
             Assert.Equal(string.Empty, text.Text);
 
             entry.Text = "Hello";
+            Assert.Equal("Hello", text.Text);
+
+            // A press on the box just left of the drawn cross edits the text and keeps it.
+            phone.Press(editor, 3, new SKPoint(text.RectTextCrossButton.Left - 20, text.RectForTextHiglight.Top + 5));
+            Assert.False(text.IsTextRemoved);
             Assert.Equal("Hello", text.Text);
 
             var cross = text.RectTextCrossButtonDrawing;
@@ -157,9 +171,12 @@ namespace InstaTemplate.Tests
             Support.WritePicture(phone.Gallery.Folder, "blue.png", SKColors.Blue);
             var editor = await phone.OpenTemplate("Classic", "Classic 2");
             var slot = editor.Elements().Single(x => !x.IsBackground);
+            var strip = ((Grid)editor.Content).Children.OfType<CollectionView>().Single();
+            // Before a slot is chosen there is nothing to fill.
+            phone.Tap(phone.Realize(strip, 0));
+            Assert.Same(slot.DefaultBitmap, slot.Bitmap);
             phone.Press(editor, 1, Center(slot));
 
-            var strip = ((Grid)editor.Content).Children.OfType<CollectionView>().Single();
             var thumbnail = (StackLayout)phone.Realize(strip, 0);
             var selection = (Frame)((Grid)thumbnail.Children[0]).Children[1];
             phone.Tap(thumbnail);

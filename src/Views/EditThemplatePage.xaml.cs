@@ -146,8 +146,8 @@ namespace InstaTemplate.Views
                 else if (_bitmap.IsTextRemoved)
                 {
                     // A removed text is cleared on the first canvas key whose text matches this
-                    // one.
-                    editThemplateViewModel.CanvasList.First(x => x.Key.Text.Equals(_bitmap.Text)).Key.Text = string.Empty;
+                    // one; keys without text never match.
+                    editThemplateViewModel.CanvasList.First(x => _bitmap.Text.Equals(x.Key.Text)).Key.Text = string.Empty;
                 }
                 else
                     _bitmap.DrawText(canvas, _bitmap.Text, _bitmap.TextX, _bitmap.TextY, tp, true);
@@ -178,7 +178,7 @@ namespace InstaTemplate.Views
                         StrokeWidth = 5,
                         Color = SKColors.Black,
                         StrokeCap = SKStrokeCap.Butt,
-                        PathEffect = SKPathEffect.CreateDash(new float[4], 20f)
+                        PathEffect = SKPathEffect.CreateDash(new float[] { 10, 10 }, 20f)
                     })
                         _bitmap.PaintHighlight(canvas, paint);
                 }
@@ -450,7 +450,7 @@ namespace InstaTemplate.Views
 					Scale = (float)viewScale,
 					IsBackground = tItem.IsBackground,
 					BackgroundColor =
-					(tItem.BackgroundColour.Equals("-") || string.IsNullOrEmpty(tItem.BackgroundColour)) ?
+					(string.IsNullOrEmpty(tItem.BackgroundColour) || tItem.BackgroundColour.Equals("-")) ?
 					SKColors.Transparent : SKColor.Parse(tItem.BackgroundColour),
 					IsPictire = tItem.IsPicture,
 					IsDefaultBitmapDrawable = true,
@@ -462,7 +462,7 @@ namespace InstaTemplate.Views
 					Text = tItem.Text,
 					DefaultText = tItem.Text,
 					TextColour =
-					(tItem.TextColour.Equals("-") || string.IsNullOrEmpty(tItem.TextColour)) ?
+					(string.IsNullOrEmpty(tItem.TextColour) || tItem.TextColour.Equals("-")) ?
 					SKColors.Transparent : SKColor.Parse(tItem.TextColour),
 					TextFontFamily = tItem.TextFontFamily,
 					TextX = (int)(tItem.TextX * DeviceDisplay.MainDisplayInfo.Density / 2),
@@ -552,6 +552,9 @@ namespace InstaTemplate.Views
                 isSelected = true;
             }
             
+			// Until a slot has been pressed there is no slot to fill.
+			if (selectedBitmap == null)
+				return;
 			var index = bitmapCollection.FindIndex(x => x.Bitmap.Equals(selectedBitmap.Bitmap) && x.Rect.Equals(selectedBitmap.Rect));
 			// The tapped asset is decoded from its file path straight into the selected slot.
 			using (var stream = new SKFileStream(path.Path))

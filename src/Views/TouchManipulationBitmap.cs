@@ -134,10 +134,10 @@ namespace InstaTemplate.Views
             // Uniform fit of Rect into the screen. For example, a 1080x1920 Rect on a 360x640
             // screen gives min(1/3, 1/3) = 1/3.
             float scaleCanvasBitmap = Math.Min((float)screenDrawingArea.Width / canvasArea.Width, (float)screenDrawingArea.Height / canvasArea.Height);
-            // The left edge is the letterbox margin plus TextX, widened by a 10-unit padding that
-            // is scaled to the screen.
-            var x = ((float)screenDrawingArea.Width - canvasArea.Width * scaleCanvasBitmap) / 2 + TextX - 10 * scaleCanvasBitmap;
-            var y = ((float)screenDrawingArea.Height - canvasArea.Height * scaleCanvasBitmap) / 2 + TextY - 10 * scaleCanvasBitmap;
+            // The left edge is the letterbox margin plus TextX less a 10-unit padding, scaled to
+            // the screen like the right edge.
+            var x = ((float)screenDrawingArea.Width - canvasArea.Width * scaleCanvasBitmap) / 2 + (TextX - 10) * scaleCanvasBitmap;
+            var y = ((float)screenDrawingArea.Height - canvasArea.Height * scaleCanvasBitmap) / 2 + (TextY - 10) * scaleCanvasBitmap;
             // The -10 and +10 cancel out, so the right edge is TextX plus the measured width,
             // scaled; only the left and top edges carry padding.
             var x1 = ((float)screenDrawingArea.Width - canvasArea.Width * scaleCanvasBitmap) / 2 + (TextX - 10 + GetRichString().MeasuredWidth + 10) * scaleCanvasBitmap;
@@ -156,10 +156,10 @@ namespace InstaTemplate.Views
             // The same uniform fit as GetRichStringHiglightForDrawing. It maps a canvas-space
             // rectangle to screen space.
             float scaleCanvasBitmap = Math.Min((float)screenDrawingArea.Width / canvasArea.Width, (float)screenDrawingArea.Height / canvasArea.Height);
-            var xOffset = ((float)screenDrawingArea.Width - canvasArea.Width * scaleCanvasBitmap) / 2 + x - 10 * scaleCanvasBitmap;
-            var yOffset = ((float)screenDrawingArea.Height - canvasArea.Height * scaleCanvasBitmap) / 2 + y - 10 * scaleCanvasBitmap;
-            // The far edges are also divided by App.ScreenScale while the near edges are not, so
-            // the resulting width shrinks on high-density screens.
+            // Near and far edges alike are scaled and divided by App.ScreenScale; only the near
+            // edges carry the 10-unit padding.
+            var xOffset = ((float)screenDrawingArea.Width - canvasArea.Width * scaleCanvasBitmap) / 2 + ((float)x - 10) * scaleCanvasBitmap / App.ScreenScale;
+            var yOffset = ((float)screenDrawingArea.Height - canvasArea.Height * scaleCanvasBitmap) / 2 + ((float)y - 10) * scaleCanvasBitmap / App.ScreenScale;
             var x1 = ((float)screenDrawingArea.Width - canvasArea.Width * scaleCanvasBitmap) / 2 + ((float)(x - 10) + width + 10) * scaleCanvasBitmap / App.ScreenScale;
             var y1 = ((float)screenDrawingArea.Height - canvasArea.Height * scaleCanvasBitmap) / 2 + ((float)(y - 10) + height + 10) * scaleCanvasBitmap / App.ScreenScale;
             return new SKRect(xOffset, yOffset, x1, y1);
@@ -169,7 +169,7 @@ namespace InstaTemplate.Views
         /// Вычисление RectForTextHiglight по RichTextKit
         /// </summary>
         public SKRect GetRichStringHiglight() =>
-            new SKRect((float)(TextX - 10), (float)(TextY - 10), TextX + GetRichString().MeasuredWidth + 10, TextY + GetRichString().MeasuredHeight - 10);
+            new SKRect((float)(TextX - 10), (float)(TextY - 10), TextX + GetRichString().MeasuredWidth + 10, TextY + GetRichString().MeasuredHeight + 10);
 
         public SKRect GetTextHiglight(bool multiline)
         {
@@ -184,7 +184,7 @@ namespace InstaTemplate.Views
 
             // The width is negative, so the rectangle extends to the left of the caret offset by
             // the length of the last line.
-            var highlightRect = new SKRect((TextX + highlight.XOffset) * Scale, (TextY + highlight.YOffset) * Scale,
+            var highlightRect = SKRect.Create((TextX + highlight.XOffset) * Scale, (TextY + highlight.YOffset) * Scale,
                 -textPresenter.Foreground.MeasureText(multilineText.Last()) * Scale,
                 textPresenter.Foreground.TextSize * Scale);
 
@@ -289,7 +289,7 @@ namespace InstaTemplate.Views
             SKPaint currentBackground;
             var caretPaint = new SKPaint
             {
-                Color = textPresenter.SelectionEnd == textPresenter.SelectionEnd ? SKColors.Black
+                Color = textPresenter.SelectionStart == textPresenter.SelectionEnd ? SKColors.Black
                 : SKColors.DarkGray,
                 StrokeWidth = 2
             };
@@ -409,9 +409,8 @@ namespace InstaTemplate.Views
                         float width = currentForeground.MeasureText(textSelectionSelectedPart);
                         // A negative height draws the highlight upward from the baseline.
                         canvas.DrawRect((x + selectionStart.XOffset) * Scale, (y + selectionStart.YOffset) * Scale, width * Scale, -currentForeground.TextSize * Scale, ScalePaint(currentBackground));
-                        // The selected text is drawn with the background paint, not with
-                        // currentForeground.
-                        canvas.DrawText(textSelectionSelectedPart, (x + selectionStart.XOffset) * Scale, (y + selectionStart.YOffset) * Scale, ScalePaint(currentBackground));
+                        // The selected text is drawn with the selection foreground over it.
+                        canvas.DrawText(textSelectionSelectedPart, (x + selectionStart.XOffset) * Scale, (y + selectionStart.YOffset) * Scale, ScalePaint(currentForeground));
                     }
 
                     isInRange = true;
@@ -535,9 +534,9 @@ namespace InstaTemplate.Views
             // Рисуем плюс для темплейтов
             if (this.Bitmap.Equals(this.DefaultBitmap) && this.IsDefaultBitmapDrawable)
             {
-                var plusBitmap = Helpers.BitmapExtensions.LoadBitmapResource(typeof(FillRectanglePage), $"InstaTemplate.Templates.add.png");
-                canvas.DrawBitmap(plusBitmap, new SKRect(this.Rect.Left + this.Rect.Width / 2 - 30, this.Rect.Top + this.Rect.Height / 2 - 30,
-                    this.Rect.Left + this.Rect.Width / 2 + 30, this.Rect.Top + this.Rect.Height / 2 + 30));
+                using (var plusBitmap = Helpers.BitmapExtensions.LoadBitmapResource(typeof(FillRectanglePage), $"InstaTemplate.Templates.add.png"))
+                    canvas.DrawBitmap(plusBitmap, new SKRect(this.Rect.Left + this.Rect.Width / 2 - 30, this.Rect.Top + this.Rect.Height / 2 - 30,
+                        this.Rect.Left + this.Rect.Width / 2 + 30, this.Rect.Top + this.Rect.Height / 2 + 30));
             }
 
             canvas.Restore();
@@ -565,9 +564,9 @@ namespace InstaTemplate.Views
 
         public void PaintHighlight(SKCanvas canvas, SKPaint paint = null)
         {
-            // Save has no matching Restore here, so the save count grows on every call.
             canvas.Save();
             canvas.DrawRect(new SKRect(this.Rect.Left, this.Rect.Top, this.Rect.Right, this.Rect.Bottom), paint);
+            canvas.Restore();
         }
 
         public bool IsCrossHit(SKPoint location)
@@ -601,10 +600,11 @@ namespace InstaTemplate.Views
 
                     var currentBounds = originalPath.Bounds;
                     var transformedPath = originalPath;
-                    // The path is stretched separately in X and Y to fill the rect, unlike Paint,
-                    // which uses a uniform Max scale. The two shapes can differ.
-                    transformedPath.Transform(SKMatrix.MakeScale(rectForDrawing.Width / currentBounds.Width, rectForDrawing.Height / currentBounds.Height));
-                    transformedPath.Transform(SKMatrix.MakeTranslation(rectForDrawing.Left - transformedPath.Bounds.Left, rectForDrawing.Top - transformedPath.Bounds.Top));
+                    // The path is scaled uniformly by the Max scale and centred on the rect, as
+                    // Paint draws it.
+                    var s = Math.Max(rectForDrawing.Width / currentBounds.Width, rectForDrawing.Height / currentBounds.Height);
+                    transformedPath.Transform(SKMatrix.MakeScale(s, s));
+                    transformedPath.Transform(SKMatrix.MakeTranslation(rectForDrawing.MidX - transformedPath.Bounds.MidX, rectForDrawing.MidY - transformedPath.Bounds.MidY));
 
                     return rectForDrawing.Contains(transformedPoint) && transformedPath.Contains(transformedPoint.X, transformedPoint.Y);
                 }
@@ -633,7 +633,7 @@ namespace InstaTemplate.Views
             {
                 case TouchActionType.Pressed:
                     // Every element records presses, including backgrounds, but Moved and Released
-                    // ignore backgrounds. A background's entries are removed only on Cancelled.
+                    // do not move backgrounds. Released and Cancelled remove every element's entry.
                     this.touchDictionary.Add(id, new TouchManipulationInfo
                     {
                         PreviousPoint = location,
@@ -658,12 +658,12 @@ namespace InstaTemplate.Views
                     {
                         this.touchDictionary[id].NewPoint = location;
                         this.Manipulate();
-                        this.touchDictionary.Remove(id);
                     }
+                    this.touchDictionary.Remove(id);
                     break;
 
                 case TouchActionType.Cancelled:
-                    if (!IsBackground && this.touchDictionary.ContainsKey(id))
+                    if (this.touchDictionary.ContainsKey(id))
                     {
                         this.touchDictionary.Remove(id);
                     }
@@ -694,9 +694,9 @@ namespace InstaTemplate.Views
                 SKPoint prevPoint = infoArray[index].NewPoint;
                 SKPoint newPoint = infoArray[1 - index].NewPoint;
                 SKPoint pivotPoint = infoArray[1 - index].PreviousPoint;
-                // The scale centre comes from edges of two different rects. Top minus Bottom is
-                // negative, so the y coordinate is negative.
-                SKPoint centrePoint = new SKPoint((this.RectForDrawing.Right - this.Rect.Left) / 2, (this.RectForDrawing.Top - this.Rect.Bottom) / 2);
+                // The scale centre is the centre of the element's own canvas, in which Paint
+                // applies Matrix.
+                SKPoint centrePoint = new SKPoint((this.Rect.Right - this.Rect.Left) / 2, (this.Rect.Bottom - this.Rect.Top) / 2);
 
                 newMatrix = this.TouchManager.TwoFingerManipulate(pivotPoint, newPoint, prevPoint, centrePoint);
 
